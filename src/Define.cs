@@ -2,6 +2,23 @@ using UnityEngine;
 using System.IO;
 
 /// <summary>
+/// Edges of a grid cell, then its centre and corners. TOP..LEFT are 0..3 clockwise: MyQuad does
+/// arithmetic on these numbers, and saved worlds store them.
+/// </summary>
+public enum DIRECTION
+{
+	TOP,
+	RIGHT,
+	BOTTOM,
+	LEFT,
+	CENTER,
+	TR,
+	RB,
+	BL,
+	LT
+}
+
+/// <summary>
 /// Pairs a start and an end direction.
 /// </summary>
 public struct FROMTO

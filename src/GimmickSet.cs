@@ -15,6 +15,20 @@ public class GimmickSet : MonoBehaviour {
 	}
     public static string[] NEW_GIMMICK_ICON_NAMES = new string[0];
 
+	// ストレートのギミックセット名。GimmickSetDefine.4 の配置表のキーで、GimmickSetDefine.2 の STRAIGHT の gsname と一致する。
+	public const string
+		Domino = "Domino", BallOnRail = "BallOnRail", CarBallMove1 = "CarBallMove1", DiceRolling = "DiceRolling",
+		TriangleFall = "TriangleFall", TrianglePush = "TrianglePush", CarStraight = "CarStraight", Pendulum = "Pendulum",
+		FallPole = "FallPole", Screw = "Screw", JumpBall2 = "JumpBall2", SemiCircle = "SemiCircle",
+		WindingBallStart = "WindingBallStart", Billiard = "Billiard", FunnelBall = "FunnelBall", CarFall = "CarFall",
+		HammerBall = "HammerBall", RotationPole = "RotationPole", SpearBloon = "SpearBloon", FanBall = "FanBall",
+		SlopeBall = "SlopeBall", Wheel = "Wheel", Xylophone = "Xylophone", DominoBuilding = "DominoBuilding",
+		StepsDomino = "StepsDomino", JumpBall = "JumpBall", DominoLarge = "DominoLarge", CapsuleSlopeBall = "CapsuleSlopeBall",
+		StepsDominoCar = "StepsDominoCar", BookOnBall = "BookOnBall", MarbleBall = "MarbleBall", DentSlopeBall = "DentSlopeBall",
+		LoopBall = "LoopBall", CanStraight = "CanStraight", CandyStraight = "CandyStraight", OfficeChair = "OfficeChair",
+		BrainWall = "BrainWall", Catapult = "Catapult", FoldingPlate = "FoldingPlate", FunnelBallCar = "FunnelBallCar",
+		SeeSawStraight = "SeeSawStraight", Domino_Train = "Domino_Train", ShipStraight = "ShipStraight";
+
 	public int QuadIdx;
 	public float x;
 	public float z;
