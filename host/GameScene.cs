@@ -108,7 +108,10 @@ GameUI : UIRoot UIScript
 			ui.MenuPanel = SceneTree.Obj(p + "MenuPanel");
 			ui.SavePanel = SceneTree.Obj(p + "SavePanel");
 			ui.SaveDonePanel = SceneTree.Obj(p + "SaveDonePanel");
+			// NGUI units are screen pixels: the root scales manualHeight pixels to the camera height 2
+			ui.transform.localScale = Vector3.one * (2f / ui.GetComponent<UIRoot>().manualHeight);
 			ui.joyStickOrbit = SceneTree.Obj(p + "BasicPanel/JoystickOrbit");
+			ui.joyStickOrbit.transform.localPosition = new Vector3(-250f, -450f, 0f);
 			ui.light = gc.sceneLight;
 			ui.selectBtnPrefab = Prefab("SelectBtn");
 			SceneTree.Set(ui, "CameraOrbit", orbit);
@@ -121,7 +124,9 @@ GameUI : UIRoot UIScript
 			foreach (string l in langs)
 			{
 				string b = p + "BasicPanel/" + l;
-				Slide(SceneTree.Get<TweenPosition>(b + "/Selector/Container"), new Vector3(0f, -400f, 0f), Vector3.zero, ui, "selectorAnimationFinished");
+				TweenPosition selector = SceneTree.Get<TweenPosition>(b + "/Selector/Container");
+				Slide(selector, new Vector3(0f, -400f, 0f), Vector3.zero, ui, "selectorAnimationFinished");
+				selector.duration = 0.3f;
 				Slide(SceneTree.Get<TweenPosition>(b + "/Bottom/CameraMode/AM/Lever"), Vector3.zero, new Vector3(40f, 0f, 0f), null, null);
 				Slide(SceneTree.Get<TweenPosition>(b + "/Bottom/EditMode/OFFON/Lever"), Vector3.zero, new Vector3(40f, 0f, 0f), null, null);
 				foreach (string arrow in new[] { "arrowUp", "arrowRight", "arrowDown", "arrowLeft" })
