@@ -1,8 +1,5 @@
 // The "Game" scene: the controller, the touch grid, the orbit camera and the GameUI panels.
-using System;
-using System.Collections.Generic;
 using UnityEngine;
-using Valrelio.EduApp30;
 
 namespace Host
 {

@@ -1,10 +1,8 @@
 // The host's part of the engine: the "Title" and "Game" scenes and the prefabs the game loads,
 // built as plain objects with the components and field values that the scene files would give
 // them. Art is missing: every piece of contraption is a blank placeholder (see Pieces.cs).
-using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Valrelio.EduApp30;
 
 namespace Host
 {
