@@ -86,7 +86,7 @@ MyUI : UIRoot TitleScript
     -btn_line
 PleaseListener : PleaseListener
 BookDetailStage
-BookDetailOrbitCamera : Camera bl_CameraOrbit1
+Orbit Camera : Camera bl_CameraOrbit1
 BookDetailCameraTarget";
 
 		static readonly string[] packs = { "combopack", "trickpack", "noadspack" };
@@ -112,10 +112,10 @@ BookDetailCameraTarget";
 			title.BookGimmickBtnPrefab = Prefab("BookGimmickBtn");
 			title.AddGimmickBtnPrefab = Prefab("AddGimmickBtn");
 			title.gimmickSetPrefab = Prefab("GimmickSet");
-			title.BookDetailOrbitCameraGO = SceneTree.Obj("BookDetailOrbitCamera");
+			title.BookDetailOrbitCameraGO = SceneTree.Obj("Orbit Camera");
 			title.BookDetailOrbitCameraTarget = SceneTree.Obj("BookDetailCameraTarget");
 			title.BookDetailOrbitCameraGO.GetComponent<Camera>().enabled = false;
-			SceneTree.Get<bl_CameraOrbit1>("BookDetailOrbitCamera").Target = SceneTree.Obj("BookDetailCameraTarget").transform;
+			SceneTree.Get<bl_CameraOrbit1>("Orbit Camera").Target = SceneTree.Obj("BookDetailCameraTarget").transform;
 			SceneTree.Obj("BookDetailStage").transform.position = new Vector3(0f, 0f, 1000f);
 			SceneTree.Obj("BookDetailCameraTarget").transform.SetParent(SceneTree.Obj("BookDetailStage").transform, false);
 
