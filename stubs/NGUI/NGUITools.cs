@@ -5,7 +5,8 @@ using UnityEngine;
 
 public static class NGUITools
 {
-	/// <summary>True activates the object and every descendant; false deactivates only the object.</summary>
+	/// <summary>True activates the object, and its descendants the same way when none of its children
+	/// is active (NGUI's compatibility mode); false deactivates only the object.</summary>
 	public static void SetActive(GameObject go, bool state)
 	{
 		if (go == null) return;
@@ -16,7 +17,9 @@ public static class NGUITools
 	// Children first, so a subtree that comes alive does so all at once.
 	static void Activate(Transform t)
 	{
-		foreach (Transform child in t) Activate(child);
+		bool anyActive = false;
+		foreach (Transform child in t) anyActive |= child.gameObject.activeSelf;
+		if (!anyActive) foreach (Transform child in t) Activate(child);
 		t.gameObject.SetActive(true);
 	}
 
