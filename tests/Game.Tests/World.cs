@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -19,6 +20,12 @@ namespace Game.Tests
 			Environment.SetEnvironmentVariable("STUB_LANGUAGE", language);
 			Environment.SetEnvironmentVariable("STUB_PLATFORM", null);
 			Environment.SetEnvironmentVariable("STUB_WEB_BASE", null);
+			Reset();
+		}
+
+		/// <summary>An empty engine and the program's statics as a new process has them; the data folder stays.</summary>
+		static void Reset()
+		{
 			Engine.Reset();
 			// the program's statics, as a new process has them
 			Define.saved_index = 0;
@@ -26,12 +33,23 @@ namespace Game.Tests
 			Define.howManyCallAdmobInterstitial = 0;
 			TitleScript.tapCount = 0;
 			TitleScript.tapFFCount = 0;
+			foreach (string f in new[] { "m_StoreController", "m_StoreExtensionProvider" })
+			{
+				typeof(Valrelio.EduApp30.Purchaser).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			}
 		}
 
 		/// <summary>Starts the game as the host does and runs the commands.</summary>
 		public static void Launch(string language = "English")
 		{
 			Fresh(language);
+			Program.Start();
+		}
+
+		/// <summary>The game started again on the same device.</summary>
+		public static void Relaunch()
+		{
+			Reset();
 			Program.Start();
 		}
 
