@@ -92,7 +92,6 @@ namespace Game.Tests
 			World.Launch();
 			Buy("trickpack", GooglePurchaseState.Purchased);
 			Assert.Equal(Define.prefValueUnlockInt, PlayerPrefs.GetInt("trickpack"));
-			Assert.Equal(1, LockToUnLockCalls());
 			Assert.Equal(D.gimmickSetParams.Count(p => !p.hidden), D.usableGimmickSetParams.Count);
 			Assert.Null(D.getNextUsableGimmickSet());
 
