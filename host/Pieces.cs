@@ -60,7 +60,8 @@ namespace Host
 				string path = GimmickSetDefine.GIMMICK_PREFAB_PATH_PREFIX + GimmickSetDefine.GIMMICKSET_TYPE_PREFIXS[1] + element;
 				if (!paths.Contains(path)) paths.Add(path);
 			}
-			mainScripts = new HashSet<Type>(paths.Select(p => ScriptFor(p.Substring(p.LastIndexOf('/') + 1))).Where(t => t != null));
+			HashSet<Type> own = new HashSet<Type>(paths.Select(p => ScriptFor(p.Substring(p.LastIndexOf('/') + 1))).Where(t => t != null));
+			parts = allScripts.Where(t => !own.Contains(t)).Select(t => PartOf(t, own)).Where(p => p != null).ToLookup(p => p.piece);
 			foreach (string path in paths) Engine.RegisterResource(path, Build(path));
 		}
 
@@ -92,27 +93,26 @@ namespace Host
 			return null;
 		}
 
-		/// <summary>The piece scripts the host places on a piece's own object.</summary>
-		static HashSet<Type> mainScripts;
-
-		/// <summary>The part scripts of a piece's script: each with the field it sits on, else the name of its own new part.</summary>
-		static IEnumerable<Tuple<Type, string, string>> PartsOf(Type piece)
+		/// <summary>A part script: the piece script it belongs to, the field it sits on, else the name of its own new part.</summary>
+		class Part
 		{
-			foreach (Type t in allScripts)
+			public Type piece, script;
+			public string field, newName;
+		}
+
+		static ILookup<Type, Part> parts;
+
+		static Part PartOf(Type script, HashSet<Type> pieceScripts)
+		{
+			string place;
+			if (partOf.TryGetValue(script.Name, out place))
 			{
-				if (mainScripts.Contains(t)) continue;
-				string place;
-				if (partOf.TryGetValue(t.Name, out place))
-				{
-					string field = place.Substring(place.IndexOf('.') + 1);
-					if (place == piece.Name + "." + field) yield return Tuple.Create(t, field, field);
-				}
-				// else named after the piece's script (the longest such) and, maybe, the field it sits on: Goal5Flag
-				else if (mainScripts.Where(m => Key(t.Name).StartsWith(Key(m.Name))).OrderByDescending(m => m.Name.Length).FirstOrDefault() == piece)
-				{
-					yield return Tuple.Create(t, t.Name.Substring(piece.Name.Length).Trim('_'), t.Name);
-				}
+				string[] pieceField = place.Split('.');
+				return new Part { piece = scripts[Key(pieceField[0])], script = script, field = pieceField[1], newName = pieceField[1] };
 			}
+			// else named after the piece's script (the longest such) and, maybe, the field it sits on: Goal5Flag
+			Type piece = pieceScripts.Where(m => Key(script.Name).StartsWith(Key(m.Name))).OrderByDescending(m => m.Name.Length).FirstOrDefault();
+			return piece == null ? null : new Part { piece = piece, script = script, field = script.Name.Substring(piece.Name.Length).Trim('_'), newName = script.Name };
 		}
 
 		static GameObject Build(string path)
@@ -141,14 +141,14 @@ namespace Host
 
 			GameObject holder = isStart ? SceneTree.Build("Trigger : BoxCollider", root.transform)[0] : root;
 			Dictionary<string, GameObject> fields = Fill(holder.AddComponent(script), root.transform, null, holder);
-			foreach (Tuple<Type, string, string> part in PartsOf(script))
+			foreach (Part part in parts[script])
 			{
-				GameObject on = Part(fields, part.Item2, part.Item3, root.transform);
-				Fill(on.AddComponent(part.Item1), root.transform, fields, holder);
+				GameObject on = FieldOrBlank(fields, part.field, part.newName, root.transform);
+				Fill(on.AddComponent(part.script), root.transform, fields, holder);
 			}
 			if (isStartWithPart)
 			{
-				GameObject last = Part(fields, moving.TrimEnd('+'), moving.TrimEnd('+'), root.transform);
+				GameObject last = FieldOrBlank(fields, moving.TrimEnd('+'), moving.TrimEnd('+'), root.transform);
 				last.AddComponent<CameraTargetSender>();
 				if (moving.EndsWith("+")) last.tag = "Gimmick";
 				gimmick.lastObject = last;
@@ -157,7 +157,7 @@ namespace Host
 		}
 
 		/// <summary>The object in a piece's field of that name, or a new blank part.</summary>
-		static GameObject Part(Dictionary<string, GameObject> fields, string field, string newName, Transform parent)
+		static GameObject FieldOrBlank(Dictionary<string, GameObject> fields, string field, string newName, Transform parent)
 		{
 			GameObject go;
 			if (!fields.TryGetValue(field.ToLowerInvariant(), out go)) fields[field.ToLowerInvariant()] = go = Blank(newName, parent);
