@@ -4,7 +4,8 @@
 // a script of the game has the piece's name, the placeholder carries it (on the child "Trigger" for
 // a START piece) with a blank child object in each of its GameObject fields. The scripts of the
 // piece's parts (StartObjBall, Goal5Flag, ...) sit on those fields or on a blank child of their own.
-// A START piece's lastObject is the part its script sets moving.
+// A START piece's lastObject is the part its script sets moving. Domino sits on first and last,
+// where CameraTargetSender sends it "attack".
 using System;
 using System.Collections.Generic;
 using System.Linq;
