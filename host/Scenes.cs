@@ -48,7 +48,7 @@ namespace Host
 			Engine.RegisterResource("SetupAds", NewPrefab("SetupAds", "SetupAds : SetupAds"));
 			Engine.RegisterResource("RewardVideoAdManager", NewPrefab("RewardVideoAdManager", "RewardVideoAdManager : RewardVideoAdManager"));
 			Engine.RegisterResource("PreloadGimmick", NewPrefab("PreloadGimmick", "PreloadGimmick : PreloadGimmick"));
-			Engine.RegisterResource("RewardFX", NewPrefab("RewardFX", "RewardFX : ParticleSystem"));
+			Engine.RegisterResource("RewardFX", NewPrefab("RewardFX", "RewardFX : ParticleSystem DestroyFx"));
 
 			// 当たり判定表示（GimmickSet.setDispTapArea が 0..6 を選ぶ）
 			GameObject hitArea = NewPrefab("HitArea", @"
