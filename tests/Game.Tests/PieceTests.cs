@@ -11,17 +11,6 @@ namespace Game.Tests
 	/// <summary>Job 19: the pieces run on the host's contacts, from the start piece to the goal.</summary>
 	public class PieceTests
 	{
-		/// <summary>Runs the commands and returns what the game printed meanwhile.</summary>
-		static string Log(Action run)
-		{
-			TextWriter console = Console.Out;
-			StringWriter log = new StringWriter();
-			Console.SetOut(log);
-			try { run(); }
-			finally { Console.SetOut(console); }
-			return log.ToString();
-		}
-
 		static int Count(string log, string what) => log.Split('\n').Count(l => l.Contains(what));
 
 		/// <summary>The host's path of an object: name@k for the k-th of its name.</summary>
@@ -93,7 +82,7 @@ namespace Game.Tests
 
 			GameObject goal = sets[sets.Count - 1].gimmicks[0];
 			GameObject flag = goal.transform.Find("Flag").gameObject;
-			string log = Log(() =>
+			string log = World.Logged(() =>
 			{
 				Contact(run, goal);
 				World.Do("wait 6");
@@ -185,16 +174,16 @@ namespace Game.Tests
 			first.GetComponent<CameraTargetSender>().prev = prev;
 			bl_CameraOrbit1 cam = World.Get<bl_CameraOrbit1>("Orbit Camera");
 
-			string log = Log(() => Engine.Contact(stranger, first));
+			string log = World.Logged(() => Engine.Contact(stranger, first));
 			Assert.True(stranger.CompareTag("Gimmick"));
 			Assert.False(first.CompareTag("Gimmick"));
 			prev.tag = "Untagged";
-			log += Log(() => Engine.Contact(prev, first));
+			log += World.Logged(() => Engine.Contact(prev, first));
 			Assert.False(first.CompareTag("Gimmick"));
 			Assert.Equal(0, Count(log, "se_domino"));
 
 			prev.tag = "Gimmick";
-			log = Log(() => Engine.Contact(prev, first));
+			log = World.Logged(() => Engine.Contact(prev, first));
 			Assert.True(first.CompareTag("Gimmick"));
 			Assert.False(prev.CompareTag("Gimmick"));
 			Assert.Same(first, cam.lasttarget);
@@ -221,8 +210,8 @@ namespace Game.Tests
 					GameObject untagged = TaggedBall(), run = TaggedBall(), late = TaggedBall();
 					untagged.tag = "Untagged";
 					string name = "Goal" + i + " shadow " + shadow;
-					Assert.Equal(0, Count(Log(() => { Engine.Contact(untagged, goal.gameObject); World.Do("wait 1"); }), "PlayOneShot"));
-					string log = Log(() =>
+					Assert.Equal(0, Count(World.Logged(() => { Engine.Contact(untagged, goal.gameObject); World.Do("wait 1"); }), "PlayOneShot"));
+					string log = World.Logged(() =>
 					{
 						Engine.Contact(run, goal.gameObject);
 						Engine.Contact(late, goal.gameObject);

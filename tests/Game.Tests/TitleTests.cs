@@ -25,19 +25,6 @@ namespace Game.Tests
 		static bool Usable(string gsid) => GimmickSetDefine.Instance.isUnlockGimmickSet(gsid);
 		static GimmickSet Shown() => World.Obj("BookDetailStage").GetComponentInChildren<GimmickSet>();
 
-		/// <summary>What the game prints while it runs.</summary>
-		static string Logged(Action run)
-		{
-			TextWriter before = Console.Out;
-			StringWriter log = new StringWriter();
-			Console.SetOut(log);
-			try { run(); }
-			finally { Console.SetOut(before); }
-			return log.ToString();
-		}
-
-		static string Logged(params string[] commands) => Logged(() => World.Do(commands));
-
 		[Fact]
 		public void StartWritesTheStartingPiecesPlaysTitleMusicAndMakesEachSingletonOnce()
 		{
@@ -155,7 +142,7 @@ namespace Game.Tests
 			Assert.True(World.Active("MyUI/ConfirmPanel/EN/LabelFailure"));
 			Assert.False(World.Active("MyUI/ConfirmPanel/EN/LabelSuccess"));
 			Assert.Equal(0, PlayerPrefs.GetInt("trickpack"));
-			Assert.DoesNotContain("[store]", Logged("send MyUI actionConfirmOK", "send MyUI actionRestoreForIOS"));
+			Assert.DoesNotContain("[store]", World.Logged("send MyUI actionConfirmOK", "send MyUI actionRestoreForIOS"));
 
 			World.Do("send MyUI actionAddPackMenuCancel");
 			Assert.True(World.Active(Shop + "/PackMenu"));
@@ -166,7 +153,7 @@ namespace Game.Tests
 			World.Fresh();
 			Environment.SetEnvironmentVariable("STUB_PLATFORM", "IPhonePlayer");
 			Program.Start();
-			Assert.Contains("[store] Apple restore answered false", Logged("send MyUI actionAddPackMenu", "send MyUI actionRestoreForIOS"));
+			Assert.Contains("[store] Apple restore answered false", World.Logged("send MyUI actionAddPackMenu", "send MyUI actionRestoreForIOS"));
 			Assert.Empty(Engine.Errors);
 		}
 
@@ -268,7 +255,7 @@ namespace Game.Tests
 				Environment.SetEnvironmentVariable("STUB_WEB_BASE", baseUrl);
 				PlayerPrefs.SetInt(Define.prefKeyHowManyGames, 3);
 				PlayerPrefs.Save();
-				log = Logged(Program.Start);
+				log = World.Logged(Program.Start);
 			}
 			string badge = "MyUI/BasicPanel/Title/JA/Top/btn_info_badge";
 			Assert.True(World.Active(badge));
@@ -288,7 +275,7 @@ namespace Game.Tests
 			World.Do("send MyUI/Line actionLineMenuOpen");
 			Assert.True(World.Active("MyUI/Line/LinePanel"));
 			Assert.False(World.Active("MyUI/Line/btn_line"));
-			log = Logged("send MyUI/Line actionLineSend", "send MyUI/Line actionInstagramFollow", "send MyUI actionMoreApps", "send MyUI/Line actionLineMenuClose");
+			log = World.Logged("send MyUI/Line actionLineSend", "send MyUI/Line actionInstagramFollow", "send MyUI actionMoreApps", "send MyUI/Line actionLineMenuClose");
 			Assert.Contains("[native] LINE send", log);
 			Assert.Contains("[native] Instagram follow", log);
 			Assert.Contains("[native] more apps", log);

@@ -58,6 +58,19 @@ namespace Game.Tests
 			foreach (string c in commands) Commands.Run(c);
 		}
 
+		/// <summary>Runs the action and returns what the game printed meanwhile.</summary>
+		public static string Logged(Action run)
+		{
+			TextWriter console = Console.Out;
+			StringWriter log = new StringWriter();
+			Console.SetOut(log);
+			try { run(); }
+			finally { Console.SetOut(console); }
+			return log.ToString();
+		}
+
+		public static string Logged(params string[] commands) => Logged(() => Do(commands));
+
 		public static GameObject Obj(string path) => Commands.Find(path);
 		public static bool Active(string path) => Obj(path).activeInHierarchy;
 		public static T Get<T>(string path) where T : Component => Obj(path).GetComponent<T>();
