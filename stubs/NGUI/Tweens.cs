@@ -125,7 +125,7 @@ public class EventDelegate
 	public bool Execute()
 	{
 		if (target == null || string.IsNullOrEmpty(methodName)) return false;
-		if (Engine.Call(target, methodName, null, false)) return true;
+		if (Engine.Call(target, methodName, null)) return true;
 		Debug.LogError("EventDelegate: " + target.GetType().Name + "." + methodName + " not found");
 		return false;
 	}

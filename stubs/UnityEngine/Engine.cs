@@ -95,7 +95,7 @@ namespace UnityEngine
 				{
 					startQueue.Remove(mb);
 					mb.started = true;
-					object r = Call(mb, "Start", null, false, true);
+					object r = CallReturning(mb, "Start", null);
 					if (r is IEnumerator e) StartCoroutine(mb, e, "Start");
 				}
 			}
@@ -141,8 +141,8 @@ namespace UnityEngine
 			foreach (Component c in self.components.ToArray())
 			{
 				if (!(c is MonoBehaviour) || c.destroyed) continue;
-				Call(c, exit ? "OnCollisionExit" : "OnCollisionEnter", collision, false);
-				Call(c, exit ? "OnTriggerExit" : "OnTriggerEnter", col, false);
+				Call(c, exit ? "OnCollisionExit" : "OnCollisionEnter", collision);
+				Call(c, exit ? "OnTriggerExit" : "OnTriggerEnter", col);
 			}
 		}
 
@@ -206,11 +206,11 @@ namespace UnityEngine
 			mb.awoken = true;
 			behaviours.Add(mb);
 			startQueue.Add(mb);
-			Call(mb, "Awake", null, false);
+			Call(mb, "Awake", null);
 			if (!mb.destroyed && mb.enabled && mb._gameObject.Live)
 			{
 				mb.onEnableCalled = true;
-				Call(mb, "OnEnable", null, false);
+				Call(mb, "OnEnable", null);
 			}
 		}
 
@@ -232,7 +232,7 @@ namespace UnityEngine
 					else if (mb.enabled && !mb.onEnableCalled)
 					{
 						mb.onEnableCalled = true;
-						Call(mb, "OnEnable", null, false);
+						Call(mb, "OnEnable", null);
 					}
 				}
 			}
@@ -247,7 +247,7 @@ namespace UnityEngine
 					if (mb.onEnableCalled)
 					{
 						mb.onEnableCalled = false;
-						Call(mb, "OnDisable", null, false);
+						Call(mb, "OnDisable", null);
 					}
 				}
 			}
@@ -258,8 +258,8 @@ namespace UnityEngine
 		{
 			MonoBehaviour mb = b as MonoBehaviour;
 			if (mb == null || !mb.awoken || !mb._gameObject.Live) return;
-			if (b.enabled && !mb.onEnableCalled) { mb.onEnableCalled = true; Call(mb, "OnEnable", null, false); }
-			else if (!b.enabled && mb.onEnableCalled) { mb.onEnableCalled = false; Call(mb, "OnDisable", null, false); }
+			if (b.enabled && !mb.onEnableCalled) { mb.onEnableCalled = true; Call(mb, "OnEnable", null); }
+			else if (!b.enabled && mb.onEnableCalled) { mb.onEnableCalled = false; Call(mb, "OnDisable", null); }
 		}
 
 		internal static void KeepOnLoad(Object obj)
@@ -300,8 +300,8 @@ namespace UnityEngine
 			MonoBehaviour mb = c as MonoBehaviour;
 			if (mb != null && mb.awoken)
 			{
-				if (mb.onEnableCalled) { mb.onEnableCalled = false; Call(mb, "OnDisable", null, false); }
-				Call(mb, "OnDestroy", null, false);
+				if (mb.onEnableCalled) { mb.onEnableCalled = false; Call(mb, "OnDisable", null); }
+				Call(mb, "OnDestroy", null);
 			}
 			c.destroyed = true;
 		}
@@ -444,14 +444,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a method by name if the component has it; exceptions are logged as Unity does.</summary>
-		internal static bool Call(Component target, string name, object value, bool withValue)
+		internal static bool Call(Component target, string name, object value)
 		{
-			return Call(target, name, value, withValue, false) != NotFound;
+			return CallReturning(target, name, value) != NotFound;
 		}
 
 		static readonly object NotFound = new object();
 
-		static object Call(Component target, string name, object value, bool withValue, bool returnResult)
+		static object CallReturning(Component target, string name, object value)
 		{
 			MethodInfo m = FindMethod(target.GetType(), name, value);
 			if (m == null) return NotFound;
@@ -477,7 +477,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in behaviours.ToArray())
 			{
 				if (mb.destroyed || !mb.started || !mb.enabled || !mb._gameObject.Live) continue;
-				Call(mb, method, null, false);
+				Call(mb, method, null);
 			}
 		}
 
@@ -506,7 +506,7 @@ namespace UnityEngine
 				if (inv.target.destroyed) { invokes.Remove(inv); continue; }
 				if (inv.repeat > 0) inv.time += inv.repeat;
 				else invokes.Remove(inv);
-				if (!Call(inv.target, inv.method, null, false))
+				if (!Call(inv.target, inv.method, null))
 				{
 					Debug.LogError("Trying to Invoke method: " + inv.target.GetType().Name + "." + inv.method + " couldn't be called.");
 				}

@@ -152,7 +152,7 @@ namespace UnityEngine
 			{
 				foreach (Component c in components.ToArray())
 				{
-					if (c is MonoBehaviour && !c.destroyed && Engine.Call(c, methodName, value, true)) received = true;
+					if (c is MonoBehaviour && !c.destroyed && Engine.Call(c, methodName, value)) received = true;
 				}
 			}
 			if (!received && options == SendMessageOptions.RequireReceiver)
