@@ -272,16 +272,15 @@ public class GameController : MonoBehaviour {
 	//
 	public void loadGimmickProcessCompleted () {
 		string dataPath = savedDataPath (Define.saved_index) + Define.fname_suffix_data;
-		if (Define.isBackToLoading && worldToRebuild != null) {
-			Define.isBackToLoading = false;
+		bool backFromPlay = Define.isBackToLoading && worldToRebuild != null;
+		Define.isBackToLoading = false;
+		if (backFromPlay) {
 			StartCoroutine (createWorld (worldToRebuild.gimmickset_data_list, true));
 		} else if (Define.saved_index >= 1 && Define.saved_index <= 3 && File.Exists (dataPath)) {
-			Define.isBackToLoading = false;
 			WorldData world = JsonUtility.FromJson<WorldData> (File.ReadAllText (dataPath));
 			cameraOrbit.setCameraFromWriteToEdit ();
 			StartCoroutine (createWorld (world.gimmickset_data_list, true));
 		} else {
-			Define.isBackToLoading = false;
 			changeToWrite ();
 		}
 	}
