@@ -33,6 +33,7 @@ public class GameController : MonoBehaviour {
 	// 停止したあとに作り直すワールド
 	private WorldData worldToRebuild;
 	private float playTime;
+	private bool isCountingDown;
 
 	void Awake () {
 		uiScript = GameObject.Find ("GameUI").GetComponent<UIScript> ();
@@ -223,6 +224,10 @@ public class GameController : MonoBehaviour {
 		}
 		state = STATE.EDIT;
 		uiScript.updateDisplayUI ();
+		// 道を確定したとき、説明 1 が出ていれば説明 2 に替える
+		if (!quick && uiScript.BasicPanel.transform.Find (uiScript.JA_OR_EN + "/Bottom/Explain1").gameObject.activeSelf) {
+			uiScript.showExplain2 ();
+		}
 	}
 
 	// 道の順に、前のセットの最後と次のセットの最初をつなぐ
@@ -237,7 +242,7 @@ public class GameController : MonoBehaviour {
 	// ギミックを選ぶ
 	//
 	public void gimmickSetTapped (GimmickSet gs) {
-		if (state != STATE.EDIT) {
+		if (state != STATE.EDIT || isCountingDown) {
 			return;
 		}
 		blinkStopAll ();
@@ -296,9 +301,10 @@ public class GameController : MonoBehaviour {
 	// 再生
 	//
 	public void play () {
-		if (state != STATE.EDIT) {
+		if (state != STATE.EDIT || isCountingDown) {
 			return;
 		}
+		hideSelectorIfAppear ();
 		blinkStopAll ();
 		foreach (GimmickSet gs in gimmickSets) {
 			gs.hideDispHitAreas ();
@@ -363,22 +369,26 @@ public class GameController : MonoBehaviour {
 	// 全部消す
 	//
 	public void trash () {
-		if (state != STATE.EDIT) {
+		if (state != STATE.EDIT || isCountingDown) {
 			return;
 		}
+		hideSelectorIfAppear ();
 		StartCoroutine (trashAsync ());
 	}
 
 	private IEnumerator trashAsync () {
-		state = STATE.DELETING;
+		// 見えている削除ボタンで数えてから消す
+		isCountingDown = true;
 		blinkStopAll ();
-		uiScript.updateDisplayUI ();
 		for (int count = 3; count > 0; count--) {
 			uiScript.updateBombSprite (count);
 			mySound.playSE (mySound.se_countDown);
 			yield return new WaitForSeconds (Define.countDownTime);
 		}
+		isCountingDown = false;
 		uiScript.updateBombSprite (0);
+		state = STATE.DELETING;
+		uiScript.updateDisplayUI ();
 
 		// 最後に置いたものから 1 つずつ消す
 		for (int i = gimmickSets.Count - 1; i >= 0; i--) {

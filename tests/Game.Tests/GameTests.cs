@@ -44,7 +44,11 @@ namespace Game.Tests
 		public void FixCutsTheDrawnPathIntoLinkedSetsInEditMode()
 		{
 			NewGame();
+			Assert.True(World.Active(UI + "Bottom/Explain1"));
 			Build("0,0 4,0 4,2");
+			World.Do("wait 2");
+			Assert.False(World.Active(UI + "Bottom/Explain1"));
+			Assert.True(World.Active(UI + "Bottom/Explain2"));
 
 			Assert.Equal(new[] { "START@0,0:RIGHT", "STRAIGHT@1,0:RIGHTx3", "CURVE@4,0:RIGHT", "STRAIGHT@4,1:TOPx1", "GOAL@4,2:TOP" }, World_());
 			List<GimmickSet> sets = Sets();
@@ -141,9 +145,12 @@ namespace Game.Tests
 		{
 			NewGame();
 			Build("0,0 3,0");
+			World.Do("tap 1,0", "wait 1", "send GameUI actionTrash", "wait 1");
+			Assert.False(World.Active(UI + "Selector"));
+			Assert.True(World.Active(UI + "Bottom/btn_trash/Fig"));
+			Assert.Equal("bomb_2", World.Get<UISprite>(UI + "Bottom/btn_trash/Fig").spriteName);
 			World.Do("send GameUI actionTrash");
-			Assert.Equal(GameController.STATE.DELETING, Controller.state);
-			Assert.Equal("bomb_3", World.Get<UISprite>(UI + "Bottom/btn_trash/Fig").spriteName);
+			Assert.Equal("bomb_2", World.Get<UISprite>(UI + "Bottom/btn_trash/Fig").spriteName);
 
 			World.Do("wait 3");
 			Assert.Empty(Sets());
