@@ -150,9 +150,7 @@ public class bl_CameraOrbit1 : bl_CameraBase
 	{
 		if (this.useKeys)
 		{
-			// Horizontal key speed grows with the current Distance, so the on-screen orbit speed
-			// stays about the same when zoomed out. Vertical speed does not scale this way.
-			this.horizontal -= this.KeyAxisX * this.SpeedAxis.x * this.Distance * this.InputMultiplier;
+			this.horizontal -= this.KeyAxisX * this.SpeedAxis.x * this.InputMultiplier;
 			this.vertical += this.KeyAxisY * this.SpeedAxis.y * this.InputMultiplier;
 		}
 		this.vertical = bl_CameraUtils.ClampAngle(this.vertical, this.YLimitClamp.x, this.YLimitClamp.y);
