@@ -48,11 +48,10 @@ public class Goal12 : MonoBehaviour
 	}
 
 	void GoalStart2(){
-		// Unlike the other goals, turning shadows off skips the goal logo sound here as well.
 		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
-
-			GameObject.Find("mySound").GetComponent<MySound>().playGoalLogo();
 		}
+
+		GameObject.Find("mySound").GetComponent<MySound>().playGoalLogo();
 	}
 }

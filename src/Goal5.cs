@@ -39,10 +39,9 @@ public class Goal5 : MonoBehaviour {
 	}
 
 	void GoalStart2(){
-		// The goal logo is inside this check too, so it plays only when the setting is on.
 		if(PlayerPrefs.GetInt("prefKeyShadow", 1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem> ().Play ();
-			GameObject.Find ("mySound").GetComponent<MySound> ().playGoalLogo ();
 		}
+		GameObject.Find ("mySound").GetComponent<MySound> ().playGoalLogo ();
 	}
 }

@@ -220,8 +220,7 @@ namespace Game.Tests
 					Assert.False(run.CompareTag("Gimmick"), name);
 					Assert.True(late.CompareTag("Gimmick"), name);
 					Assert.True(cam.lasttarget.transform.parent == goal.transform, name);
-					// Goal5 and Goal12 keep their logo jingle with the snow, behind the shadow setting
-					Assert.InRange(Count(log, "PlayOneShot se_goalLogoClip"), shadow, 1);
+					Assert.True(Count(log, "PlayOneShot se_goalLogoClip") == 1, name);
 					Assert.True(Count(log, "Particles_Snow: Play") == shadow, name);
 					Assert.True(shadow == 1 || !log.Contains("Particle_Star"), name);
 					Object.Destroy(goal.transform.parent.gameObject);
