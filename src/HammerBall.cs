@@ -30,7 +30,6 @@ public class HammerBall : MonoBehaviour
             if (isCollision == false)
             {
                 isCollision = true;
-                GameObject.Find("mySound").GetComponent<MySound>().playSE(se);
                 HammerMove();
                 // The tag swap passes the baton, so the hammer becomes the only piece that can set
                 // off the next trigger.
