@@ -420,6 +420,7 @@ public class GameController : MonoBehaviour {
 		tex.ReadPixels (new Rect ((Screen.width - size) / 2, (Screen.height - size) / 2, size, size), 0, 0);
 		tex.Apply ();
 		File.WriteAllBytes (path + Define.fname_suffix_img, tex.EncodeToPNG ());
+		Destroy (tex);
 
 		Define.saved_index = index;
 		uiScript.OnSaved (index);

@@ -1187,7 +1187,7 @@ public class TitleScript : MonoBehaviour
 
 			} else if (rewardVideoAdManager.OnClosed) {
 				// After a rewarded close the new set is shown with its animation; otherwise the
-				// list is rebuilt and the title music plays.
+				// list is rebuilt and the catalogue music plays.
 				if (rewardVideoAdManager.IsRewarded) {
 					MyDebug.Log("報酬ありでクローズ rewardedGSID:"+rewardVideoAdManager.rewardedGSID);
 
@@ -1198,7 +1198,7 @@ public class TitleScript : MonoBehaviour
 					MyDebug.Log("報酬なしでクローズ");
 
 					showBook(currentBookType);
-					mySound.playBGM(mySound.bgm_Title);
+					mySound.playBGM(mySound.bgm_Books);
 				}
 				
 				// The flags are reset only after a close; loaded and failed are cleared one by one
@@ -1216,6 +1216,7 @@ public class TitleScript : MonoBehaviour
 	private UITexture[] savedDataImages;
 	public UITexture[] savedDataImages_JA;
 	public UITexture[] savedDataImages_EN;
+	private Texture2D[] savedDataTextures = new Texture2D[3];
 	void loadSavedDataImages() {
 		// Exactly three save slots are read, and savedDataImages must hold at least three entries.
 		for (int i = 0; i < 3; i++) {
@@ -1231,6 +1232,8 @@ public class TitleScript : MonoBehaviour
 				int width = texture.width;
 				int height = texture.height;
 				
+				Destroy(savedDataTextures[i]);
+				savedDataTextures[i] = texture;
 				tex.mainTexture = texture;
 				tex.SetDimensions(width, height);				
 			}
@@ -1260,6 +1263,7 @@ public class TitleScript : MonoBehaviour
 				NGUITools.SetActiveSelf(BasicPanel.transform.FindChild("Title/JA/Top/btn_info_badge").gameObject, false);
 			}
 		}
+		www.Dispose();
 	}
 
 	void SaveUpdateInfoDate() {

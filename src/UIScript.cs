@@ -384,6 +384,7 @@ public class UIScript : MonoBehaviour {
     public UITexture[] savedDataImages_JA;
     public UITexture[] savedDataImages_EN;
     private UITexture[] savedDataImages;
+    private Texture2D[] savedDataTextures = new Texture2D[3];
 
     public void actionSaveCancel() {
         mySound.playSE (mySound.se_common_btn);
@@ -959,6 +960,8 @@ public class UIScript : MonoBehaviour {
             int width = sourceTexture.width;
             int height = sourceTexture.height;
 
+            Destroy (savedDataTextures [index - 1]);
+            savedDataTextures [index - 1] = sourceTexture;
             tex.mainTexture = sourceTexture;
             tex.SetDimensions (width, height); 
         }
