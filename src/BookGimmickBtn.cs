@@ -12,8 +12,8 @@ public class BookGimmickBtn : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		// When icon is null the sprite set in the scene is kept.
-		if (icon != null) {
+		// When icon is empty the sprite set in the scene is kept.
+		if (!string.IsNullOrEmpty (icon)) {
 			transform.Find ("Frame/Icon").GetComponent<UISprite> ().spriteName = icon;
 		}
 	}

@@ -113,9 +113,12 @@ public partial class GimmickSetDefine
 			return;
 		}
 
-		// Appends without checking for a duplicate; setUsableGimmickSetParams tolerates repeats in
-		// the owned path, since each stored id adds its param once more only there, so a repeated
-		// id can list the same param twice.
+		// An id already in the list is not stored again.
+		if (System.Array.IndexOf(savedUsersGS.Split(','), gsid) >= 0)
+		{
+			return;
+		}
+
 		savedUsersGS = savedUsersGS += "," + gsid;
 
 		UnityEngine.PlayerPrefs.SetString("prefKeyUsableGimmickSets" , savedUsersGS);

@@ -136,8 +136,7 @@ public class GimmickSetUtility
             foreach( var param in gimmickParams ) {
                 // straightの場合：
                 if( type == GimmickSet.TYPE.STRAIGHT ) {
-                    // The loop stops before STRAIGHT_LENGTH_MAX, so length 16 is never collected.
-                    for( int length = STRAIGHT_LENGTH_MIN; length < STRAIGHT_LENGTH_MAX; length++ ) {
+                    for( int length = STRAIGHT_LENGTH_MIN; length <= STRAIGHT_LENGTH_MAX; length++ ) {
                         List<string> paths = getGimmickPrefabPaths( param.gsname, length );
                         foreach( string path in paths ) {
                             // Empty placeholders and duplicates are dropped; Contains makes this

@@ -9,7 +9,7 @@ public class SelectBtn : MonoBehaviour {
     void Start () {
 	    // Expects children named Gray and New; Find returns null if either is missing and the next
 	    // line throws.
-	    if( icon != null ) {
+	    if( !string.IsNullOrEmpty(icon) ) {
             transform.Find("Gray").GetComponent<UISprite>().spriteName = icon;
             // The New badge shows only for icons listed in NEW_GIMMICK_ICON_NAMES.
             if( System.Array.IndexOf(GimmickSet.NEW_GIMMICK_ICON_NAMES, icon) >= 0 ) {
