@@ -59,13 +59,13 @@ public class Goal1 : MonoBehaviour {
 	}
 	void ParticleStarStart(){
 		// Effects play only when the stored setting is 1; no stored value counts as 1.
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particle_Star.GetComponent<ParticleSystem>().Play();
 		}
 	}
 
 	void ParticlesStart(){
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 	}

@@ -59,7 +59,7 @@ public class Goal10 : MonoBehaviour
     private void ParticlesStart()
     {
         // Snow is gated on the stored "prefKeyShadow" value, which defaults to on when unset.
-        if (PlayerPrefs.GetInt("prefKeyShadow", 1) == 1)
+        if (PlayerPrefs.GetInt(Define.prefKeyShadow, 1) == 1)
         {
             Particles_Snow.GetComponent<ParticleSystem>().Play();
         }

@@ -60,35 +60,35 @@ public class Goal11 : MonoBehaviour
 
 		// Base period in seconds: the rise takes 0.4, the stretch 0.2 each way, Spring1's sway 0.6
 		// and Spring2's 0.8.
-		float xScale = 0.6f;
+		float basePeriod = 0.6f;
 
 		//ぴょんと上がる
-		iTween.MoveTo (Spring1, iTween.Hash("y", 0, "islocal", true, "time", xScale/1.5f,  "easetype", "easeOutExpo") );	//ゴールが伸びた状態から、元に戻る
+		iTween.MoveTo (Spring1, iTween.Hash("y", 0, "islocal", true, "time", basePeriod/1.5f,  "easetype", "easeOutExpo") );	//ゴールが伸びた状態から、元に戻る
 
 		//伸びてから縮む繰り返し
-		iTween.ScaleTo (Spring1, iTween.Hash("y", 1.05f, "islocal", true, "time", xScale/3f, "easetype", "easeInOutQuad", "looptype", "pingpong"));
+		iTween.ScaleTo (Spring1, iTween.Hash("y", 1.05f, "islocal", true, "time", basePeriod/3f, "easetype", "easeInOutQuad", "looptype", "pingpong"));
 
 		//ぴょんとゴールの中で伸縮
-		iTween.ScaleTo (Spring2, iTween.Hash("x", 1f, "z", 1f, "islocal", true, "time", xScale/3f, "easetype", "easeOutExpo") );
+		iTween.ScaleTo (Spring2, iTween.Hash("x", 1f, "z", 1f, "islocal", true, "time", basePeriod/3f, "easetype", "easeOutExpo") );
 
 		//ゴールバネがくるくると横に倒れながら際限なく伸縮
-		iTween.RotateTo (Spring1, iTween.Hash("x", 3, "islocal", true, "time", xScale, "easetype", "easeInOutQuad", "looptype", "pingpong" ) );
+		iTween.RotateTo (Spring1, iTween.Hash("x", 3, "islocal", true, "time", basePeriod, "easetype", "easeInOutQuad", "looptype", "pingpong" ) );
 
 		//スプリングが上下方向に倒れつつ伸縮
-		iTween.RotateTo (Spring2, iTween.Hash("z", 3, "islocal", true, "time", xScale+0.2f, "easetype", "easeInOutQuad", "looptype", "pingpong" ) );
+		iTween.RotateTo (Spring2, iTween.Hash("z", 3, "islocal", true, "time", basePeriod+0.2f, "easetype", "easeInOutQuad", "looptype", "pingpong" ) );
 	}
 
 	//ぴょんぴょん
 	void ParticleStarStart(){
 		// The shadow option defaults to 1 when unset, so particles play unless it was turned off.
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){	//もし、オプションのshadowがオンだったら
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){	//もし、オプションのshadowがオンだったら
 			Particle_Star.GetComponent<ParticleSystem>().Play();
 		}
 	}
 
 
 	void ParticlesStart(){
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 	}

@@ -48,7 +48,7 @@ public class Goal12 : MonoBehaviour
 	}
 
 	void GoalStart2(){
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 

@@ -66,7 +66,7 @@ public class Goal13 : MonoBehaviour
 
 
 	void GoalStart(){
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 	}

@@ -56,7 +56,7 @@ public class Goal2 : MonoBehaviour
 
 
 	void ParticlesStart(){
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 	}

@@ -58,7 +58,7 @@ public class Goal3 : MonoBehaviour {
 
 	void ParticlesStart(){
 		// Snow plays only when the saved setting is 1, and a missing key counts as 1.
-		if(PlayerPrefs.GetInt("prefKeyShadow", 1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow, 1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem> ().Play ();
 		}
 	}

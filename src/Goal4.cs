@@ -50,7 +50,7 @@ public class Goal4 : MonoBehaviour {
 	}
 
 	void GoalStart(){
-		if(PlayerPrefs.GetInt("prefKeyShadow", 1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow, 1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem> ().Play ();
 		}
 	}

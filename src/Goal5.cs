@@ -39,7 +39,7 @@ public class Goal5 : MonoBehaviour {
 	}
 
 	void GoalStart2(){
-		if(PlayerPrefs.GetInt("prefKeyShadow", 1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow, 1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem> ().Play ();
 		}
 		GameObject.Find ("mySound").GetComponent<MySound> ().playGoalLogo ();

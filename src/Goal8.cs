@@ -70,7 +70,7 @@ public class Goal8 : MonoBehaviour
 		// The logo comes 0.7 s after the star, about 4.8 s after the hit.
 		Invoke("GoalStart3", 0.7f);
 
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 	}

@@ -76,7 +76,7 @@ public class Goal9 : MonoBehaviour	//Goal9	ボールが宝箱から飛び出し�
 	/// Skipped entirely when the shadow option is off.
 	/// </summary>
 	void ParticlesStart(){
-		if(PlayerPrefs.GetInt("prefKeyShadow",1) == 1){
+		if(PlayerPrefs.GetInt(Define.prefKeyShadow,1) == 1){
 			Particles_Snow.GetComponent<ParticleSystem>().Play();
 		}
 	}

@@ -53,7 +53,7 @@ public class MySound : MonoBehaviour
         DontDestroyOnLoad(this);
 
         //Settingから前回設定を読み込み
-        int soundValue = PlayerPrefs.GetInt("prefKeySound", 1);
+        int soundValue = PlayerPrefs.GetInt(Define.prefKeySound, 1);
         // Missing keys default to 1, so BGM and SE start enabled on first launch; any stored value
         // above 0 counts as on.
         if (soundValue > 0)
@@ -64,7 +64,7 @@ public class MySound : MonoBehaviour
         {
             isPlayBGM = false;
         }
-        int seValue = PlayerPrefs.GetInt("prefKeySE", 1);
+        int seValue = PlayerPrefs.GetInt(Define.prefKeySE, 1);
         if (seValue > 0)
         {
             isPlaySE = true;
@@ -107,12 +107,12 @@ public class MySound : MonoBehaviour
         isPlayBGM = setValue;
         if (isPlayBGM)
         {
-            PlayerPrefs.SetInt("prefKeySound", 1);
+            PlayerPrefs.SetInt(Define.prefKeySound, 1);
             PlayerPrefs.Save();
         }
         else
         {
-            PlayerPrefs.SetInt("prefKeySound", 0);
+            PlayerPrefs.SetInt(Define.prefKeySound, 0);
             PlayerPrefs.Save();
         }
     }
@@ -122,12 +122,12 @@ public class MySound : MonoBehaviour
         isPlaySE = setValue;
         if (isPlaySE)
         {
-            PlayerPrefs.SetInt("prefKeySE", 1);
+            PlayerPrefs.SetInt(Define.prefKeySE, 1);
             PlayerPrefs.Save();
         }
         else
         {
-            PlayerPrefs.SetInt("prefKeySE", 0);
+            PlayerPrefs.SetInt(Define.prefKeySE, 0);
             PlayerPrefs.Save();
         }
     }

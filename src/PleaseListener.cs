@@ -18,7 +18,7 @@ public class PleaseListener : MonoBehaviour {
 
 		// Stores the same flag as PleaseNever, so answering now also keeps the prompt from
 		// returning.
-		PlayerPrefs.SetInt ("prefKeyPleaseNever", 1);
+		PlayerPrefs.SetInt (Define.prefKeyPleaseNever, 1);
 		PlayerPrefs.Save ();
 	}
 
@@ -34,7 +34,7 @@ public class PleaseListener : MonoBehaviour {
 
 		MyDebug.Log ("PleaseNever");
 
-		PlayerPrefs.SetInt ("prefKeyPleaseNever", 1);
+		PlayerPrefs.SetInt (Define.prefKeyPleaseNever, 1);
 		PlayerPrefs.Save ();
 	}
 
