@@ -138,14 +138,14 @@ public class TitleScript : MonoBehaviour
 		//
 		// N個以下のユーザーには古いスタイルを提供し続ける
 		// 
-		if (PlayerPrefs.GetString("prefKeyUsableGimmickSets", string.Empty) == string.Empty) {
+		if (PlayerPrefs.GetString(Define.prefKeyUsableGimmickSets, string.Empty) == string.Empty) {
 			// Legacy users get the longer list; the shorter one leaves out pieces that are
 			// unlocked later through reward videos or codes.
-			if (PlayerPrefs.GetInt("prefKeyLagacyUser", 0) == 1) {
+			if (PlayerPrefs.GetInt(Define.prefKeyLagacyUser, 0) == 1) {
 
 				// Each entry is "Type/Name", entries are separated by commas, and the last entry
 				// has no trailing comma.
-				PlayerPrefs.SetString("prefKeyUsableGimmickSets", 
+				PlayerPrefs.SetString(Define.prefKeyUsableGimmickSets, 
 				                      "Start" + "/" + "StartObj" + "," +
 									  "Goal" + "/" + "Goal1" + "," +
 					                  // Curve
@@ -243,7 +243,7 @@ public class TitleScript : MonoBehaviour
 					                  "Straight/" + "TrianglePush"
 					                  );
 			} else {
-				PlayerPrefs.SetString("prefKeyUsableGimmickSets", 
+				PlayerPrefs.SetString(Define.prefKeyUsableGimmickSets, 
 				                      "Start" + "/" + "StartObj" + "," +
 									  "Goal" + "/" + "Goal1" + "," +
 				                      // Curve
@@ -369,16 +369,16 @@ public class TitleScript : MonoBehaviour
 		//
 		// 遊んだ後に開くレビューダイアログのためのカウント処理
 		//
-		if (PlayerPrefs.GetInt("prefKeyPleaseNever", 0) == 0) {
-			int howManyGames = PlayerPrefs.GetInt("prefKeyHowManyGames", 0);
+		if (PlayerPrefs.GetInt(Define.prefKeyPleaseNever, 0) == 0) {
+			int howManyGames = PlayerPrefs.GetInt(Define.prefKeyHowManyGames, 0);
 			MyDebug.Log("howManyGames:"+howManyGames);
 			// The first dialog appears as soon as three games have been played; after that it
 			// repeats only after the interval in minutes has passed.
-			if (howManyGames >= 3) { // N回以上プレイして、「二度と出ない」にしていなければ、一定間隔でダイアログを出す
-				string lastPleaseDateStr = PlayerPrefs.GetString("prefKeyLastPleaseDate", string.Empty);
+			if (howManyGames >= Define.dispRatingCount) { // N回以上プレイして、「二度と出ない」にしていなければ、一定間隔でダイアログを出す
+				string lastPleaseDateStr = PlayerPrefs.GetString(Define.prefKeyLastPleaseDate, string.Empty);
 				MyDebug.Log("lastPleaseDate:"+lastPleaseDateStr);
 				if (lastPleaseDateStr == string.Empty) { // まだ出したことがない場合は
-					PlayerPrefs.SetString("prefKeyLastPleaseDate", System.DateTime.UtcNow.ToString(Define.dateFormat));
+					PlayerPrefs.SetString(Define.prefKeyLastPleaseDate, System.DateTime.UtcNow.ToString(Define.dateFormat));
 					PlayerPrefs.Save();
 					MyDebug.Log("KickPleaseDialog");
 					MyUtility.KickPleaseDialog(); // 出す
@@ -389,7 +389,7 @@ public class TitleScript : MonoBehaviour
 					DateTime.TryParseExact(lastPleaseDateStr, Define.dateFormat, null,
 					                       System.Globalization.DateTimeStyles.None, out lastPleaseDate);
 					if ((DateTime.UtcNow - lastPleaseDate).TotalMinutes >= MyUtility.getPleaseRateInterval()) {
-						PlayerPrefs.SetString("prefKeyLastPleaseDate", System.DateTime.UtcNow.ToString(Define.dateFormat));
+						PlayerPrefs.SetString(Define.prefKeyLastPleaseDate, System.DateTime.UtcNow.ToString(Define.dateFormat));
 						PlayerPrefs.Save();
 						MyDebug.Log("KickPleaseDialog");
 						MyUtility.KickPleaseDialog(); // 出す
@@ -493,8 +493,8 @@ public class TitleScript : MonoBehaviour
 			BookPanel.transform.Find("DetailPanel/DetailFrame").gameObject.GetComponent<UISprite>().bottomAnchor.absolute = 5;
 
 
-			AddPackPanel.transform.transform.localScale = Vector3.one * 0.82f;
-			ConfirmPanel.transform.transform.localScale = Vector3.one * 0.82f;
+			AddPackPanel.transform.localScale = Vector3.one * 0.82f;
+			ConfirmPanel.transform.localScale = Vector3.one * 0.82f;
 
 
 			// The -= adjustments are applied to the anchors as they come from the scene, so they
@@ -650,7 +650,7 @@ public class TitleScript : MonoBehaviour
 		} else if (slot.name == "Save3") {
 			Define.saved_index = 3;
 		}
-		string imagePath = Define.path_save_data_dir + "savedata" + Define.saved_index + ".png";
+		string imagePath = Define.path_save_data_dir + Define.fname_prefix_data + Define.saved_index + Define.fname_suffix_img;
 		// The game loads only when that slot has a preview image; the 0.2 second delay lets the
 		// button sound start before the scene changes.
 		if(File.Exists(imagePath))	{
@@ -669,27 +669,27 @@ public class TitleScript : MonoBehaviour
 	}
 	
 	public void actionMenuOpen() {
-		int a = PlayerPrefs.GetInt("prefKeySE", 1);
+		int switchValue = PlayerPrefs.GetInt(Define.prefKeySE, 1);
 		UITweener tweener = MenuPanel.transform.Find("Center/"+JA_OR_EN+"/switch1/switch").GetComponent<UITweener>();
 		tweener.duration = 0;
 		// Setting the duration to 0 makes the switches jump to the stored state without animating;
 		// a stored value above 0 means on and plays the tween backward.
-		tweener.Play(a > 0 ? false : true);
+		tweener.Play(switchValue > 0 ? false : true);
 		
-		a = PlayerPrefs.GetInt("prefKeySound", 1);
+		switchValue = PlayerPrefs.GetInt(Define.prefKeySound, 1);
 		tweener = MenuPanel.transform.Find("Center/"+JA_OR_EN+"/switch2/switch").GetComponent<UITweener>();
 		tweener.duration = 0;
-		tweener.Play(a > 0 ? false : true);
+		tweener.Play(switchValue > 0 ? false : true);
 		
-		a = PlayerPrefs.GetInt("prefKeyShadow", 1);
+		switchValue = PlayerPrefs.GetInt(Define.prefKeyShadow, 1);
 		tweener = MenuPanel.transform.Find("Center/"+JA_OR_EN+"/switch3/switch").GetComponent<UITweener>();
 		tweener.duration = 0;
-		tweener.Play(a > 0 ? false : true);
+		tweener.Play(switchValue > 0 ? false : true);
 		
-		a = PlayerPrefs.GetInt("prefKeyStageSizeSmall", 1);
+		switchValue = PlayerPrefs.GetInt(Define.prefKeyStageSizeSmall, 1);
 		tweener = MenuPanel.transform.Find("Center/"+JA_OR_EN+"/switch4/switch").GetComponent<UITweener>();
 		tweener.duration = 0;
-		tweener.Play(a > 0 ? false : true);
+		tweener.Play(switchValue > 0 ? false : true);
 
 		NGUITools.SetActive(MenuPanel, true);
 		MenuPanelTweener.Play(true);
@@ -733,25 +733,25 @@ public class TitleScript : MonoBehaviour
 	}
 	
 	public void actionMenuSwitchShadow() {
-		bool b = PlayerPrefs.GetInt("prefKeyShadow", 1) == 1 ? true : false;
-		b = b ? false : true;			
-		PlayerPrefs.SetInt("prefKeyShadow", b ? 1 : 0);
+		bool isShadowOn = PlayerPrefs.GetInt(Define.prefKeyShadow, 1) == 1 ? true : false;
+		isShadowOn = isShadowOn ? false : true;			
+		PlayerPrefs.SetInt(Define.prefKeyShadow, isShadowOn ? 1 : 0);
 		PlayerPrefs.Save();
 		mySound.playSE(mySound.se_common_btn);
 		UITweener tweener = MenuPanel.transform.Find("Center/"+JA_OR_EN+"/switch3/switch").GetComponent<UITweener>();
 		tweener.duration = 0.2f;
-		tweener.Play(!b);
+		tweener.Play(!isShadowOn);
 	}
 	
 	public void actionMenuStageSize() {
-		bool b = PlayerPrefs.GetInt("prefKeyStageSizeSmall", 1) == 1 ? true : false;
-		b = b ? false : true;			
-		PlayerPrefs.SetInt("prefKeyStageSizeSmall", b ? 1 : 0);
+		bool isStageSizeSmall = PlayerPrefs.GetInt(Define.prefKeyStageSizeSmall, 1) == 1 ? true : false;
+		isStageSizeSmall = isStageSizeSmall ? false : true;			
+		PlayerPrefs.SetInt(Define.prefKeyStageSizeSmall, isStageSizeSmall ? 1 : 0);
 		PlayerPrefs.Save();
 		mySound.playSE(mySound.se_common_btn);
 		UITweener tweener = MenuPanel.transform.Find("Center/"+JA_OR_EN+"/switch4/switch").GetComponent<UITweener>();
 		tweener.duration = 0.2f;
-		tweener.Play(!b);
+		tweener.Play(!isStageSizeSmall);
 	}
 
 	string updateInfoDateNumStr = string.Empty;
@@ -775,10 +775,10 @@ public class TitleScript : MonoBehaviour
 	}
 
 	public void loadGame() {
-		int howManyExplain = PlayerPrefs.GetInt("prefKeyHowManyExplain", 0);
+		int howManyExplain = PlayerPrefs.GetInt(Define.prefKeyHowManyExplain, 0);
 		// The explain counter goes up on every load, whether new or from a save.
 		howManyExplain++;
-		PlayerPrefs.SetInt("prefKeyHowManyExplain", howManyExplain);
+		PlayerPrefs.SetInt(Define.prefKeyHowManyExplain, howManyExplain);
 		PlayerPrefs.Save();
 		Application.LoadLevel("Game");
 	}
@@ -1220,7 +1220,7 @@ public class TitleScript : MonoBehaviour
 	void loadSavedDataImages() {
 		// Exactly three save slots are read, and savedDataImages must hold at least three entries.
 		for (int i = 0; i < 3; i++) {
-			string imagePath = Define.path_save_data_dir + "savedata" + (i+1) + ".png";		
+			string imagePath = Define.path_save_data_dir + Define.fname_prefix_data + (i+1) + Define.fname_suffix_img;		
 			if(File.Exists(imagePath))	{
 				UITexture tex = savedDataImages[i];
 
@@ -1251,7 +1251,7 @@ public class TitleScript : MonoBehaviour
 			updateInfoDateNumStr = www.downloadHandler.text;
 			// Only this key is written by SaveUpdateInfoDate, so the badge stays until the news
 			// screen is opened once for the fetched value.
-			string lastUpdateInfoDateNumStr = PlayerPrefs.GetString("prefKeyLastUpdateInfoDate", "20001010123456");
+			string lastUpdateInfoDateNumStr = PlayerPrefs.GetString(Define.prefKeyLastUpdateInfoDate, "20001010123456");
 			// The comparison is ordinal on strings, so it orders dates correctly only while both
 			// values keep the same fixed-width digit form; the default "20001010123456" is older
 			// than any real value, so the first successful fetch always shows the badge.
@@ -1272,7 +1272,7 @@ public class TitleScript : MonoBehaviour
 		if (updateInfoDateNumStr == null || updateInfoDateNumStr == string.Empty) {
 			return;
 		}
-		PlayerPrefs.SetString("prefKeyLastUpdateInfoDate", updateInfoDateNumStr);
+		PlayerPrefs.SetString(Define.prefKeyLastUpdateInfoDate, updateInfoDateNumStr);
 		PlayerPrefs.Save();
 		NGUITools.SetActiveSelf(BasicPanel.transform.FindChild("Title/JA/Top/btn_info_badge").gameObject, false);
 	}

@@ -171,7 +171,7 @@ public class UIScript : MonoBehaviour {
         if (isDragJoystickOrbit) {
             Vector3 p = nguiCamera.ScreenToWorldPoint (Input.mousePosition);
             Vector3 pos = joyStickOrbit.transform.InverseTransformPoint (p);
-            pos = new Vector3 (Mathf.Clamp (pos.x, -40f, joyStickMoveLimit), Mathf.Clamp (pos.y, -40f, joyStickMoveLimit), 0f);
+            pos = new Vector3 (Mathf.Clamp (pos.x, -joyStickMoveLimit, joyStickMoveLimit), Mathf.Clamp (pos.y, -joyStickMoveLimit, joyStickMoveLimit), 0f);
             joyStickOrbit.transform.Find ("Joystick").localPosition = pos;
             joyStickOrbitVec = pos / joyStickMoveLimit;
             // Applied every frame while held, so the orbit speed depends on frame rate. Horizontal
@@ -315,7 +315,7 @@ public class UIScript : MonoBehaviour {
         GameObject dragFinger = BasicPanel.transform.Find ("drag_finger").gameObject;
         if (isDisplay) {
             NGUITools.SetActive (dragFinger, true);
-            Vector3 p = nguiCamera.ScreenToWorldPoint ((Vector3)screenPos);
+            Vector3 p = nguiCamera.ScreenToWorldPoint (screenPos);
             Vector3 localPos = dragFinger.transform.parent.InverseTransformPoint (p);
             dragFinger.transform.localPosition = localPos;
         } else {
@@ -413,12 +413,12 @@ public class UIScript : MonoBehaviour {
         gameController.play ();
         // Both mode levers are snapped back instantly so a new run always starts in auto camera
         // with edit off.
-        UITweener tw = BasicPanel.transform.Find (BASE_NAME + "/Bottom/CameraMode/AM/Lever").GetComponent<UITweener> ();
-        tw.duration = 0f;
-        tw.Play (false);
-        UITweener tw2 = BasicPanel.transform.Find (BASE_NAME + "/Bottom/EditMode/OFFON/Lever").GetComponent<UITweener> ();
-        tw2.duration = 0f;
-        tw2.Play (false);
+        UITweener cameraModeLever = BasicPanel.transform.Find (BASE_NAME + "/Bottom/CameraMode/AM/Lever").GetComponent<UITweener> ();
+        cameraModeLever.duration = 0f;
+        cameraModeLever.Play (false);
+        UITweener editModeLever = BasicPanel.transform.Find (BASE_NAME + "/Bottom/EditMode/OFFON/Lever").GetComponent<UITweener> ();
+        editModeLever.duration = 0f;
+        editModeLever.Play (false);
         mySound.playBGM (mySound.bgm_Plays[UnityEngine.Random.Range(0, mySound.bgm_Plays.Length)]);
         mySound.playSE(mySound.se_common_btn);
     }
@@ -550,11 +550,11 @@ public class UIScript : MonoBehaviour {
             || PlayerPrefs.GetInt (Purchaser.kProductIDComboPack, 0) == Define.prefValueUnlockInt) {
             skipAd ();
         } else {
-            int howManyGames = PlayerPrefs.GetInt ("prefKeyHowManyGames", 0);
+            int howManyGames = PlayerPrefs.GetInt (Define.prefKeyHowManyGames, 0);
             // Ads start only after more than five games. Games 1, 2 and 4 show one fixed tip each,
             // but never on the first load of this screen. Every other case just waits briefly.
-            if (howManyGames > 5) {
-                string lastInterstitialDate = PlayerPrefs.GetString ("prefKeyLastInterstitialDate", string.Empty);
+            if (howManyGames > Define.dispAdCount) {
+                string lastInterstitialDate = PlayerPrefs.GetString (Define.prefKeyLastInterstitialDate, string.Empty);
                 MyDebug.Log ("lastInterstitialDate:" + lastInterstitialDate);
                 if (lastInterstitialDate == string.Empty) {
                     callAd ();
@@ -565,8 +565,8 @@ public class UIScript : MonoBehaviour {
                     DateTime.TryParseExact (lastInterstitialDate, Define.dateFormat, null, System.Globalization.DateTimeStyles.None, out dt);
                     // At least 125 seconds must pass between interstitials. After an hour or more,
                     // the session counter used for analytics restarts from zero.
-                    if ((DateTime.UtcNow - dt).TotalSeconds >= 125d) {
-                        if ((DateTime.UtcNow - dt).TotalSeconds >= 3600d) {
+                    if ((DateTime.UtcNow - dt).TotalSeconds >= Define.dispAdInterval) {
+                        if ((DateTime.UtcNow - dt).TotalSeconds >= Define.howManyCallAdmobInterstitialResetSec) {
                             Define.howManyCallAdmobInterstitial = 0;
                         }
                         callAd ();
@@ -630,7 +630,7 @@ public class UIScript : MonoBehaviour {
         StartCoroutine (WaitTimeOut(8f));
         // Stamped when the request is made, not when the ad is shown, so a failed request still
         // starts the 125-second spacing.
-        PlayerPrefs.SetString ("prefKeyLastInterstitialDate", DateTime.UtcNow.ToString (Define.dateFormat));
+        PlayerPrefs.SetString (Define.prefKeyLastInterstitialDate, DateTime.UtcNow.ToString (Define.dateFormat));
         PlayerPrefs.Save ();
         MyDebug.Log("callAd2");
         MyUtility.KickSplash ();
@@ -649,19 +649,19 @@ public class UIScript : MonoBehaviour {
     /// types ignore the limit but still refresh the timestamp.
     /// </summary>
     private bool tryShowTips(TIPS_TYPE tips_type) {
-        MyDebug.Log("tryShowTips:" + PlayerPrefs.GetInt ("prefKeyHowManyGames", 0));
+        MyDebug.Log("tryShowTips:" + PlayerPrefs.GetInt (Define.prefKeyHowManyGames, 0));
         if (tips_type == TIPS_TYPE.RANDOM) {
-            string lastTipsDate = PlayerPrefs.GetString ("prefKeyLastTipsDate", string.Empty);
+            string lastTipsDate = PlayerPrefs.GetString (Define.prefKeyLastTipsDate, string.Empty);
             MyDebug.Log ("lastTipsDate:" + lastTipsDate);
             if (lastTipsDate != string.Empty) {
                 DateTime dt;
                 DateTime.TryParseExact (lastTipsDate, Define.dateFormat, null, System.Globalization.DateTimeStyles.None, out dt);
-                if ((DateTime.UtcNow - dt).TotalSeconds < 43200d) {
+                if ((DateTime.UtcNow - dt).TotalSeconds < Define.dispTipsInterval) {
                     return false;
                 }
             }
         }
-        PlayerPrefs.SetString ("prefKeyLastTipsDate", DateTime.UtcNow.ToString (Define.dateFormat));
+        PlayerPrefs.SetString (Define.prefKeyLastTipsDate, DateTime.UtcNow.ToString (Define.dateFormat));
         PlayerPrefs.Save ();
         NGUITools.SetActive (LoadingPanel.transform.FindChild ("TextSimple").gameObject, true);
         if (tips_type == TIPS_TYPE.RANDOM) {
@@ -774,8 +774,8 @@ public class UIScript : MonoBehaviour {
             // The tutorial hint is shown on the first load only, and only while the stored explain
             // count is 5 or less.
             if (isFirstLoad) {
-                int howManyTutorials = PlayerPrefs.GetInt ("prefKeyHowManyExplain", 0);
-                if (howManyTutorials <= 5) {
+                int howManyTutorials = PlayerPrefs.GetInt (Define.prefKeyHowManyExplain, 0);
+                if (howManyTutorials <= Define.dispExplainCount) {
                     showExplain1 ();
                 }
                 isFirstLoad = false;
@@ -948,7 +948,7 @@ public class UIScript : MonoBehaviour {
     /// slot keeps its previous texture.
     /// </summary>
     public void loadSavedDataImage (int index) {
-        string path = Define.path_save_data_dir + "savedata" + index + ".png";
+        string path = Define.path_save_data_dir + Define.fname_prefix_data + index + Define.fname_suffix_img;
         if (System.IO.File.Exists (path)) {
             UITexture tex = savedDataImages [index - 1];
             byte[] bytes = System.IO.File.ReadAllBytes (path);
