@@ -45,7 +45,7 @@ public class Define {
 	/// <summary>
 	/// Static and writable, so the build variant can be changed at run time; it starts as FREE.
 	/// </summary>
-	public static Define.APP_TYPE app_type = global::Define.APP_TYPE.FREE;
+	public static Define.APP_TYPE app_type = Define.APP_TYPE.FREE;
 
 	public static bool 		isBackToLoading = false;
 	public static int		howManyCallAdmobInterstitial = 0;

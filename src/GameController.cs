@@ -192,7 +192,7 @@ public class GameController : MonoBehaviour {
 
 		Dictionary<string, GimmickSet> interMasters = new Dictionary<string, GimmickSet> ();
 		foreach (GimmickSetData data in list) {
-			GameObject go = Instantiate (gimmickSetPrefab, new Vector3 (data.x * 10f, 0f, data.z * 10f), Quaternion.identity) as GameObject;
+			GameObject go = Instantiate (gimmickSetPrefab, new Vector3 (data.x * 10f, 0f, data.z * 10f), Quaternion.identity);
 			GimmickSet gs = go.GetComponent<GimmickSet> ();
 			gs.setFields (data.type, data.x, data.z, data.dir, data.is_first_curve_clockwise, data.length, data.gsname);
 			gimmickSets.Add (gs);

@@ -69,22 +69,22 @@ public class GimmickSetUtility
     // ギミックの有効な長さのリストを返す.
     public List<int> getUsableLengthForStrightGimmickSet(string gsname)
     {
-        var length = new List<int>();
+        var lengths = new List<int>();
         try {
             List<List<string>> matrix = GimmickSetDefine.Instance.gimmickSetDictionary[gsname];
             if( matrix == null ) {
-                return length;
+                return lengths;
             }
             for( int i = 0; i < matrix.Count; i++ ) {
                 if( matrix[i] != null ) {
-                    length.Add(i+1);
+                    lengths.Add(i+1);
                 }
             }
         }
         catch( KeyNotFoundException ) {
-            return length;
+            return lengths;
         }
-        return length;
+        return lengths;
     }
 
     // ギミックの全てのデータのうち、使用可能なデータを返す
@@ -106,7 +106,7 @@ public class GimmickSetUtility
         for( int i = 0; i < gimmickNames.Count; i++ ) {
             if( gimmickNames[i] != string.Empty ) {
                 // Straight prefabs always use prefix index 1, whatever the caller's type.
-                gimmickPrefabPaths.Add("Gimmick/" + GimmickSetDefine.GIMMICKSET_TYPE_PREFIXS[1] + gimmickNames[i]);
+                gimmickPrefabPaths.Add(GimmickSetDefine.GIMMICK_PREFAB_PATH_PREFIX + GimmickSetDefine.GIMMICKSET_TYPE_PREFIXS[(int)GimmickSet.TYPE.STRAIGHT] + gimmickNames[i]);
             }
             else {
                 gimmickPrefabPaths.Add(string.Empty);
@@ -118,7 +118,7 @@ public class GimmickSetUtility
     public string getGimmickPrefabPath(GimmickSet.TYPE type, string gsname, bool isFirstCurveClockwise)
     {
         string gimmickName = _getGimmickName( type, gsname, isFirstCurveClockwise );
-        return "Gimmick/" + GimmickSetDefine.GIMMICKSET_TYPE_PREFIXS[(int)type] + gimmickName;
+        return GimmickSetDefine.GIMMICK_PREFAB_PATH_PREFIX + GimmickSetDefine.GIMMICKSET_TYPE_PREFIXS[(int)type] + gimmickName;
     }
 
     //-------------------

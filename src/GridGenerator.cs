@@ -233,7 +233,7 @@ public class MyQuad : MonoBehaviour {
     /// </summary>
     public void setMaterial( FROMTO fromto )
     {
-        bool catchException = true;
+        bool shapeFound = true;
         switch( fromto.from ) {
         case DIRECTION.CENTER:
             switch( fromto.to ) {
@@ -242,27 +242,27 @@ public class MyQuad : MonoBehaviour {
             case DIRECTION.RIGHT:   targetGO = connect_RightCenter; break;
             case DIRECTION.BOTTOM:  targetGO = connect_BottomCenter; break;
             case DIRECTION.LEFT:    targetGO = connect_LeftCenter; break;
-            default:                catchException = false; break;
+            default:                shapeFound = false; break;
             }
             break;
         case DIRECTION.TOP:
             switch( fromto.to ) {
             case DIRECTION.CENTER:  targetGO = connect_TopCenter; break;
-            case DIRECTION.TOP:     catchException = false; break;
+            case DIRECTION.TOP:     shapeFound = false; break;
             case DIRECTION.RIGHT:   targetGO = curve_TopRight; break;
             case DIRECTION.BOTTOM:  targetGO = straight_TopBottom; break;
             case DIRECTION.LEFT:    targetGO = curve_LeftTop; break;
-            default:                catchException = false; break;
+            default:                shapeFound = false; break;
             }
             break;
         case DIRECTION.RIGHT:
             switch( fromto.to ) {
             case DIRECTION.CENTER:  targetGO = connect_RightCenter; break;
             case DIRECTION.TOP:     targetGO = curve_TopRight; break;
-            case DIRECTION.RIGHT:   catchException = false; break;
+            case DIRECTION.RIGHT:   shapeFound = false; break;
             case DIRECTION.BOTTOM:  targetGO = curve_RightBottom; break;
             case DIRECTION.LEFT:    targetGO = straight_LeftRight; break;
-            default:                catchException = false; break;
+            default:                shapeFound = false; break;
             }
             break;
         case DIRECTION.BOTTOM:
@@ -270,9 +270,9 @@ public class MyQuad : MonoBehaviour {
             case DIRECTION.CENTER:  targetGO = connect_BottomCenter; break;
             case DIRECTION.TOP:     targetGO = straight_TopBottom; break;
             case DIRECTION.RIGHT:   targetGO = curve_RightBottom; break;
-            case DIRECTION.BOTTOM:  catchException = false; break;
+            case DIRECTION.BOTTOM:  shapeFound = false; break;
             case DIRECTION.LEFT:    targetGO = curve_BottomLeft; break;
-            default:                catchException = false; break;
+            default:                shapeFound = false; break;
             }
             break;
         case DIRECTION.LEFT:
@@ -281,16 +281,16 @@ public class MyQuad : MonoBehaviour {
             case DIRECTION.TOP:     targetGO = curve_LeftTop; break;
             case DIRECTION.RIGHT:   targetGO = straight_LeftRight; break;
             case DIRECTION.BOTTOM:  targetGO = curve_BottomLeft; break;
-            case DIRECTION.LEFT:    catchException = false; break;
-            default:                catchException = false; break;
+            case DIRECTION.LEFT:    shapeFound = false; break;
+            default:                shapeFound = false; break;
             }
             break;
         default:
-            catchException = false;
+            shapeFound = false;
             break;
         }
         
-        if( catchException ) {
+        if( shapeFound ) {
             this.fromto1 = fromto;
         }
     }

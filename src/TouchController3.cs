@@ -72,7 +72,7 @@ public class TouchController3 : MonoBehaviour
 				 
 				Vector3 quadPos = new Vector3(x*10, stage.transform.position.y, z*10);
 				GameObject quad = Instantiate(quadPrefab, quadPos, Quaternion.identity) as GameObject;
-				quad.transform.localScale = Vector3.one*10;
+				quad.transform.localScale = Vector3.one*Define.QUAD_SCALE_FACTOR;
 				MyQuad myquad = quad.GetComponent<MyQuad> ();
 				myquad.x = x;
 				myquad.z = z;
@@ -224,8 +224,8 @@ public class TouchController3 : MonoBehaviour
 				// from the tail and that point is straight, suggesting a crossing is possible.
 				if(index >= 0 && gp.isNeighbour(enablePoints[enablePoints.Count-1]))//一番最後のポイント以外に見当たり、1マス間隔があるかどうか
 				{
-					GridPoint lastP = enablePoints[index];
-					if(lastP != null && lastP.isStraight())
+					GridPoint earlierPoint = enablePoints[index];
+					if(earlierPoint != null && earlierPoint.isStraight())
 					{
 						showDotLine(enablePoints[enablePoints.Count-1],gp);
 					}
