@@ -19,18 +19,18 @@ public class DominoBallUturn : MonoBehaviour
         // There is no one-shot flag, so each tagged contact adds another random push.
         if (collision.gameObject.CompareTag("Gimmick") == true)
         {
-            // The integer Range excludes the maximum, so pos is 8 to 14.
-            int pos = Random.Range(8, 15);
+            // The integer Range excludes the maximum, so power is 8 to 14.
+            int power = Random.Range(8, 15);
             // "Trigger_R" pushes toward local -z, and any other name pushes toward +z, with equal
             // x.
             if (gameObject.name == "Trigger_R")
             {
-                Ball.gameObject.GetComponent<Rigidbody>().AddRelativeForce(pos, 0, -pos);
+                Ball.gameObject.GetComponent<Rigidbody>().AddRelativeForce(power, 0, -power);
 
             }
             else
             {
-                Ball.gameObject.GetComponent<Rigidbody>().AddRelativeForce(pos, 0, pos);
+                Ball.gameObject.GetComponent<Rigidbody>().AddRelativeForce(power, 0, power);
             }
             Ball.gameObject.tag = "Gimmick";
             collision.gameObject.tag = "Untagged";

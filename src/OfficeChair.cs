@@ -27,11 +27,11 @@ public class OfficeChair : MonoBehaviour
 
                 // A random yaw torque between -600 and 600 makes the chair spin differently on
                 // each run.
-                float MinusTorque = Random.Range(-600.0f, 600.0f);
+                float yawTorque = Random.Range(-600.0f, 600.0f);
 
                 // The cylinder is moved to a fixed local position at the same moment.
                 Cylinder.transform.localPosition = new Vector3(-3.5f, 3f, 0f);
-                Chair.GetComponent<Rigidbody>().AddTorque(0, MinusTorque, 0);
+                Chair.GetComponent<Rigidbody>().AddTorque(0, yawTorque, 0);
                 Chair.gameObject.tag = "Gimmick";
                 collision.gameObject.tag = "Untagged";
                 cam.tellTarget(Chair);

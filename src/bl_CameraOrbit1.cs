@@ -345,8 +345,8 @@ public class bl_CameraOrbit1 : bl_CameraBase
 	{
 		if (this.lasttarget != null)
 		{
-			Vector3 b = new Vector3(this.lasttarget.transform.position.x + 20f, this.lasttarget.transform.position.y, this.lasttarget.transform.position.z - 20f);
-			this.Target.transform.position = Vector3.Lerp(this.Target.transform.position, b, 30f * Time.deltaTime);
+			Vector3 offsetTargetPosition = new Vector3(this.lasttarget.transform.position.x + 20f, this.lasttarget.transform.position.y, this.lasttarget.transform.position.z - 20f);
+			this.Target.transform.position = Vector3.Lerp(this.Target.transform.position, offsetTargetPosition, 30f * Time.deltaTime);
 		}
 	}
 

@@ -74,25 +74,25 @@ namespace Valrelio.EduApp30 {
 			}else{
 
 				// A null price means the store has no such product, so the pack cannot be bought.
-				string price = purchaser.GetPrice(addpack_id) as string;
+				string price = purchaser.GetPrice(addpack_id);
 				if (price == null) {
 					GetComponent<UIButton>().isEnabled = false;
 					transform.Find ("txt_Price").GetComponent<UILabel>().text = MyUtility.isJP() ? "購入不可" : "Discontinued";
 				} else {
 					GetComponent<UIButton>().isEnabled = true;
-					transform.Find ("txt_Price").GetComponent<UILabel>().text = price as string;
+					transform.Find ("txt_Price").GetComponent<UILabel>().text = price;
 
 					if( addpack_id == Purchaser.kProductIDComboPack ){
 						// calc discount
-						decimal nodaPrice = purchaser.GetPriceDecimal(Purchaser.kProductIDNoadsPack);
+						decimal noadsPrice = purchaser.GetPriceDecimal(Purchaser.kProductIDNoadsPack);
 						decimal tricksPrice = purchaser.GetPriceDecimal(Purchaser.kProductIDTrickPack);
 						decimal comboPrice = purchaser.GetPriceDecimal(Purchaser.kProductIDComboPack);
 						// All three prices must be positive to avoid dividing by zero. Example:
 						// 240 and 360 against a combo of 480 gives 1 - 480/600 = 0.2, shown as
 						// "20%OFF". ToInt32 truncates, so 33.3 becomes 33.
-						if( nodaPrice > 0 && tricksPrice > 0 && comboPrice > 0 ){
-							decimal ranari = (decimal)1 - (comboPrice / (nodaPrice + tricksPrice));
-							decimal waribiki = ranari * (decimal)100;
+						if( noadsPrice > 0 && tricksPrice > 0 && comboPrice > 0 ){
+							decimal discountRatio = (decimal)1 - (comboPrice / (noadsPrice + tricksPrice));
+							decimal waribiki = discountRatio * (decimal)100;
 							
 							transform.Find ("txt_Discount").GetComponent<UILabel>().text = decimal.ToInt32(waribiki) + "%OFF";
 						}
