@@ -15,7 +15,7 @@ public class GimmickSet : MonoBehaviour {
 	}
     public static string[] NEW_GIMMICK_ICON_NAMES = new string[0];
 
-	// ストレートのギミックセット名。GimmickSetDefine.4 の配置表のキーで、GimmickSetDefine.2 の STRAIGHT の gsname と一致する。
+	// ストレートのギミックセット名。GimmickSetDefine.Layouts の配置表のキーで、GimmickSetDefine.Catalog の STRAIGHT の gsname と一致する。
 	public const string
 		Domino = "Domino", BallOnRail = "BallOnRail", CarBallMove1 = "CarBallMove1", DiceRolling = "DiceRolling",
 		TriangleFall = "TriangleFall", TrianglePush = "TrianglePush", CarStraight = "CarStraight", Pendulum = "Pendulum",

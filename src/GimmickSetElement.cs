@@ -1,5 +1,5 @@
 /// <summary>
-/// ストレートのギミック部品名。各名前は Gimmick/Straight/ 以下のプレファブ名で、GimmickSetDefine.4 の配置表に並ぶ。
+/// ストレートのギミック部品名。各名前は Gimmick/Straight/ 以下のプレファブ名で、GimmickSetDefine.Layouts の配置表に並ぶ。
 /// </summary>
 public enum GimmickSetElement
 {
