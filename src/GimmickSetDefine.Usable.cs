@@ -26,7 +26,7 @@ public partial class GimmickSetDefine
 	/// </summary>
 	public void setUsableGimmickSetParams()
 	{
-		string savedUsersGS = UnityEngine.PlayerPrefs.GetString("prefKeyUsableGimmickSets", string.Empty);
+		string savedUsersGS = UnityEngine.PlayerPrefs.GetString(Define.prefKeyUsableGimmickSets, string.Empty);
 
 		// An empty saved list returns early and leaves usableGimmickSetParams as it was, which may
 		// be unset on first run.
@@ -64,10 +64,8 @@ public partial class GimmickSetDefine
 			}
 		}
 		else {
-			foreach (string str1 in savedUsersGSARY) 
+			foreach (string gsid in savedUsersGSARY) 
 			{
-				string gsid = str1;
-
 				// Ids with no matching param are skipped, so stale or misspelled entries are
 				// ignored.
 				GimmickSetParam param = this.gimmickSetParams.Find(gs => gs.gsid == gsid);
@@ -103,7 +101,7 @@ public partial class GimmickSetDefine
 	/// <param name="gsid">Gsid.</param>
 	public void addUsableGimmickSet(string gsid)
 	{
-		string savedUsersGS = UnityEngine.PlayerPrefs.GetString("prefKeyUsableGimmickSets"
+		string savedUsersGS = UnityEngine.PlayerPrefs.GetString(Define.prefKeyUsableGimmickSets
 			, string.Empty);
 		
 		// With no saved list nothing is stored, so a piece cannot become the first entry through
@@ -119,9 +117,9 @@ public partial class GimmickSetDefine
 			return;
 		}
 
-		savedUsersGS = savedUsersGS += "," + gsid;
+		savedUsersGS += "," + gsid;
 
-		UnityEngine.PlayerPrefs.SetString("prefKeyUsableGimmickSets" , savedUsersGS);
+		UnityEngine.PlayerPrefs.SetString(Define.prefKeyUsableGimmickSets , savedUsersGS);
 		UnityEngine.PlayerPrefs.Save();
 
 		// Rebuilds the in-memory list from the saved string so isUnlockGimmickSet sees the new
